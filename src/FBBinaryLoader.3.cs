@@ -1,4 +1,3 @@
-using Excel2Json;
 
 using UnityEngine;
 

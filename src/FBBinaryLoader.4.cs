@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityGameFramework.Runtime;
 
 
 public sealed partial class FBBinaryLoader

@@ -1,6 +1,4 @@
 using UnityEngine;
-using PBFormat;
-using FB;
 
 public sealed partial class FBBinaryLoader
 {
