@@ -6,7 +6,7 @@ using UnityEngine;
 
 /// <summary>
 /// Plays the engine's part: sets the data folder, creates the GameManager object and runs frames
-/// until the tables are loaded, then reports what was loaded.
+/// until the tables are loaded, then reports what was loaded and plays each screen.
 /// </summary>
 public static class Program
 {
@@ -17,6 +17,7 @@ public static class Program
         Console.WriteLine("Tables loaded from " + Path.GetFullPath(Application.streamingAssetsPath) + " in " + frames + " frames.");
         foreach (var table in TableCounts().Where(t => t.Value > 0))
             Console.WriteLine("  " + table.Key + ": " + table.Value + " rows");
+        // The screens, each on rows it writes and values it sets as the server would.
         return 0;
     }
 

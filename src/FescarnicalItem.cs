@@ -1,11 +1,8 @@
 using UnityEngine;
 using Shark;
 using System.Collections.Generic;
-using Games.GlobeDefine;
 using Games.Item;
-using Games.LogicObj;
 using System;
-using UnityEngine.Windows;
 
 /// <summary>
 /// One festival goal entry: shows the reward item, progress text and claim state from mission data,

@@ -2,7 +2,6 @@ using UnityEngine;
 using Shark;
 using System.Collections.Generic;
 using Games.Item;
-using Games.LogicObj;
 
 /// <summary>
 /// One score reward in the festival list: unlocks once the recharge count reaches ScoreLimit and is

@@ -2,9 +2,7 @@ using UnityEngine;
 using Shark;
 using System.Collections.Generic;
 using System;
-using Games.GlobeDefine;
 using Games.Item;
-using Games.LogicObj;
 using System.Text;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Games.GlobeDefine;
 using Games.Item;
 using Shark;
 using UnityEngine;

@@ -7,6 +7,7 @@ namespace Shark
         public int Id => Int(0);
         public int UseParam => Int(1);
         public int UseLogicId => Int(2);
+        public string Icon => Str(3);
     }
 
     public class FB_ShopItem : FBRow

@@ -117,5 +117,9 @@ namespace UnityEngine
     {
         /// <summary>Folder of the packaged data; the host program sets it.</summary>
         public static string streamingAssetsPath { get; set; } = "";
+
+        /// <summary>The last address opened.</summary>
+        public static string openedURL { get; private set; }
+        public static void OpenURL(string url) { openedURL = url; }
     }
 }

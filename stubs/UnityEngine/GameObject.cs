@@ -86,6 +86,13 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>Calls the named method on every script of this object.</summary>
+        public void SendMessage(string methodName)
+        {
+            foreach (Component c in Components.ToArray())
+                if (c is MonoBehaviour mb) mb.Send(methodName);
+        }
+
         public T AddComponent<T>() where T : Component, new()
         {
             var c = new T { gameObject = this };

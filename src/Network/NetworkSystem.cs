@@ -1,0 +1,38 @@
+using GameServerStandIn;
+
+namespace Shark
+{
+    /// <summary>The client's connection to the game server.</summary>
+    public class NetworkSystem
+    {
+        static NetworkSystem s_Instance;
+        public static NetworkSystem Instance { get { return s_Instance ?? (s_Instance = new NetworkSystem()); } }
+
+        public void SendMessage(CGMessage message) { GameServer.Receive(message); }
+    }
+
+    /// <summary>A message from the client to the game server.</summary>
+    public abstract class CGMessage { }
+
+    public class CG_FlashDaTingReward_Ask : CGMessage
+    {
+        public int Id { get; set; }
+    }
+
+    public class CG_TimeLimitActivity_Ask : CGMessage
+    {
+        public int TimeLimitActivityId { get; set; }
+        public int ReqType { get; set; }
+        public int SelectIndex { get; set; }
+        public int BuyNum { get; set; }
+    }
+
+    public class CG_GetGuildBossData : CGMessage { }
+
+    public class CG_ExpPotion_Ask : CGMessage
+    {
+        /// <summary>0 buy, 1 use.</summary>
+        public int Type { get; set; }
+        public long ItemGuid { get; set; }
+    }
+}
