@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using GameServerStandIn;
 using UnityEngine;
 using Xunit;
 
@@ -21,5 +22,22 @@ static class TestData
         }
         Application.streamingAssetsPath = folder;
         return folder;
+    }
+
+    static GameObject s_Game;
+
+    /// <summary>Starts the game anew on the shipped (empty) tables, as the example does, and forgets
+    /// what the last test left with the UI manager, the server stand-in, tips and sounds.</summary>
+    public static void NewGame()
+    {
+        if (s_Game != null) UnityEngine.Object.Destroy(s_Game);
+        NewDataFolder();
+        Program.StartGame();
+        s_Game = GameManager.gameManager.gameObject;
+        UIManager.OpenUIs.Clear();
+        UIManager.ClearAllCacheUI();
+        GameServer.Received.Clear();
+        MessageTipManager.ShownTips.Clear();
+        AudioSource.Played.Clear();
     }
 }
