@@ -116,12 +116,12 @@ namespace UnityEngine
             c.m_Destroyed = true;
         }
 
-        internal void DestroyTree()
+        internal void DestroyTree(bool notify = true)
         {
             if (m_Destroyed) return;
-            if (activeInHierarchy) NotifyActive(false);
+            if (notify && activeInHierarchy) NotifyActive(false);
             foreach (Transform child in transform.Children.ToArray())
-                child.gameObject.DestroyTree();
+                child.gameObject.DestroyTree(false);
             foreach (Component c in Components.ToArray())
             {
                 if (c is MonoBehaviour mb) mb.SendDestroy();
