@@ -39,6 +39,13 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         bool m_Awoken, m_Started;
 
+        internal MonoBehaviour CloneUnstarted()
+        {
+            var copy = (MonoBehaviour)MemberwiseClone();
+            copy.m_Awoken = copy.m_Started = false;
+            return copy;
+        }
+
         internal void Send(string message)
         {
             MethodInfo m = null;

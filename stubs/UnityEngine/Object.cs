@@ -70,7 +70,7 @@ namespace UnityEngine
             foreach (Component c in src.Components)
             {
                 if (c is Transform) continue;
-                var cc = (Component)c.MemberwiseClone();
+                var cc = c is MonoBehaviour mb ? mb.CloneUnstarted() : (Component)c.MemberwiseClone();
                 cc.gameObject = go;
                 go.Components.Add(cc);
                 map[c] = cc;
@@ -80,14 +80,16 @@ namespace UnityEngine
             return go;
         }
 
-        // References into the copied tree are pointed at the copies; lists are copied, not shared.
+        // References into the copied tree are pointed at the copies; lists are copied, not shared; delegates,
+        // which the engine does not save with an object, are not copied.
         static void RemapFields(Component c, Dictionary<Object, Object> map)
         {
             for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     object v = f.GetValue(c);
-                    if (v is Object o && map.TryGetValue(o, out Object mapped)) f.SetValue(c, mapped);
+                    if (v is Delegate) f.SetValue(c, null);
+                    else if (v is Object o && map.TryGetValue(o, out Object mapped)) f.SetValue(c, mapped);
                     else if (v is IList list && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
                     {
                         var copy = (IList)Activator.CreateInstance(f.FieldType);
