@@ -19,6 +19,7 @@ public static class Program
             Console.WriteLine("  " + table.Key + ": " + table.Value + " rows");
         // The screens, each on rows it writes and values it sets as the server would.
         WelfareDemo.Run();
+        FestivalDemo.Run();
         return 0;
     }
 
