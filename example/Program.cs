@@ -20,6 +20,8 @@ public static class Program
         // The screens, each on rows it writes and values it sets as the server would.
         WelfareDemo.Run();
         FestivalDemo.Run();
+        LuckyRollDemo.Run();
+        ExpPotionDemo.Run();
         return 0;
     }
 
