@@ -9,8 +9,12 @@ using Xunit;
 /// <summary>A fresh copy of the shipped data folder, set as the engine's data path.</summary>
 static class TestData
 {
+    static string s_Folder;
+
+    /// <summary>A fresh copy of the shipped data; the last test's copy is removed.</summary>
     public static string NewDataFolder()
     {
+        if (s_Folder != null && Directory.Exists(s_Folder)) Directory.Delete(s_Folder, true);
         string root = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
         string folder = Path.Combine(Path.GetTempPath(), "gamedata-" + Guid.NewGuid().ToString("N"));
@@ -20,7 +24,7 @@ static class TestData
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             File.Copy(file, target);
         }
-        Application.streamingAssetsPath = folder;
+        Application.streamingAssetsPath = s_Folder = folder;
         return folder;
     }
 
