@@ -12,6 +12,9 @@ public class PlayerDataPool
     public LuckyRollNewData LuckyRollNewData { get; } = new LuckyRollNewData();
     /// <summary>Whether the player is in another world (a cross-server scene).</summary>
     public bool IsInOtherWorld { get; set; }
+    public KneadFaceData KneadFaceData { get; } = new KneadFaceData();
+    public AvatarData AvatarData { get; } = new AvatarData();
+    public AttrData AttrData { get; } = new AttrData();
 }
 
 /// <summary>The active experience potion bonuses.</summary>

@@ -14,6 +14,18 @@ public class GameManager : MonoBehaviour
     public MissionManager MissionManager { get; private set; }
     public SoundManager SoundManager { get; private set; }
     public ServerConfig ServerCfg { get; private set; }
+    public ABManager ABManager { get; private set; }
+    public GameSettingManager GameSettingManager { get; private set; }
+    public PreLoadMgr PreLoadMgr { get; private set; }
+
+    /// <summary>The character slot chosen on the select-role screen.</summary>
+    public int SelectRoleNum { get; set; }
+    /// <summary>Whether the first resource package still has to be downloaded; the resource updater sets it.</summary>
+    public bool IsDownLoadFirstZip { get; set; }
+    /// <summary>The resource batch's sub-version; the resource updater sets it.</summary>
+    public string BatchSubVersion { get; set; } = "";
+    /// <summary>The text of the resource-download box last opened.</summary>
+    public string ResLoadMsgBoxText { get; private set; }
 
     void Awake()
     {
@@ -22,6 +34,9 @@ public class GameManager : MonoBehaviour
         MissionManager = new MissionManager();
         SoundManager = new SoundManager();
         ServerCfg = new ServerConfig();
+        ABManager = new ABManager();
+        GameSettingManager = new GameSettingManager();
+        PreLoadMgr = new PreLoadMgr();
     }
 
     void Start()
@@ -32,5 +47,13 @@ public class GameManager : MonoBehaviour
     void Update()
     {
         TimerManager.Inst.Update();
+        ABManager.Update();
+    }
+
+    /// <summary>Opens the box that offers the resource download, with its text; bCanClose lets it be closed unanswered.</summary>
+    public void OpenResLoadMsgBox(string content, bool bCanClose)
+    {
+        ResLoadMsgBoxText = content;
+        UIManager.ShowUI(UIInfo.ResLoadMsgBox);
     }
 }

@@ -20,6 +20,7 @@ public static class UIInfo
     public const int ExpPanel = 114;
     public const int ExpPotionPanel2 = 115;
     public const int ItemTipsPanel = 116;
+    public const int ResLoadMsgBox = 117;
 }
 
 /// <summary>

@@ -16,6 +16,19 @@ public static class Utils
         if (inOther && bShowTip && tipId > 0) MessageTipManager.ShowTips(tipId);
         return inOther;
     }
+
+    static AudioSource s_Music;
+
+    /// <summary>Plays a scene's music (0: none); the music already playing goes on without a restart.</summary>
+    public static void PlaySceneMusic(int musicId)
+    {
+        if (musicId <= 0) return;
+        if (s_Music == null) s_Music = new GameObject("SceneMusic").AddComponent<AudioSource>();
+        string clip = "Music/" + musicId;
+        if (s_Music.isPlaying && s_Music.clip.name == clip) return;
+        s_Music.clip = Resources.Load<AudioClip>(clip);
+        s_Music.Play();
+    }
 }
 
 /// <summary>Helpers for rows under a parent.</summary>

@@ -9,6 +9,15 @@ namespace Shark
         public static NetworkSystem Instance { get { return s_Instance ?? (s_Instance = new NetworkSystem()); } }
 
         public void SendMessage(CGMessage message) { GameServer.Receive(message); }
+
+        /// <summary>Asks the server to enter the game with the character.</summary>
+        public void SelectRole(string charName, long charGuid, int charLvl)
+        {
+            SendMessage(new CG_SelectRole { CharName = charName, CharGuid = charGuid, CharLvl = charLvl });
+        }
+
+        /// <summary>Closes the connection, ending the session, as before logging in again.</summary>
+        public void Reset() { GameServer.Disconnect(); }
     }
 
     /// <summary>A message from the client to the game server.</summary>
@@ -34,5 +43,12 @@ namespace Shark
         /// <summary>0 buy, 1 use.</summary>
         public int Type { get; set; }
         public long ItemGuid { get; set; }
+    }
+
+    public class CG_SelectRole : CGMessage
+    {
+        public string CharName { get; set; }
+        public long CharGuid { get; set; }
+        public int CharLvl { get; set; }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the game server: keeps every message the client sends it, in order. It is not
+// Stand-in for the game server: keeps every message the client sends it, in order,
+// and counts the times the client closes its connection. It is not
 // rebuilt and makes no replies.
 using System.Collections.Generic;
 
@@ -9,5 +10,10 @@ namespace GameServerStandIn
         public static readonly List<object> Received = new List<object>();
 
         public static void Receive(object message) { Received.Add(message); }
+
+        /// <summary>How many times a client closed its connection.</summary>
+        public static int Disconnects;
+
+        public static void Disconnect() { Disconnects++; }
     }
 }

@@ -16,6 +16,18 @@ namespace UnityEngine
         {
             Played.Add(new KeyValuePair<string, float>(clip.name, volumeScale));
         }
+
+        /// <summary>The clip that Play plays (looping music, a voice); Stop ends it.</summary>
+        public AudioClip clip { get; set; }
+        public bool isPlaying { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = true;
+            Played.Add(new KeyValuePair<string, float>(clip.name, 1f));
+        }
+
+        public void Stop() { isPlaying = false; }
     }
 
     public static class Resources

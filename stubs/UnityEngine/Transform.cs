@@ -28,6 +28,13 @@ namespace UnityEngine
             if (was != gameObject.activeInHierarchy) gameObject.NotifyActive(!was);
         }
 
+        /// <summary>Turns by euler degrees, about the object's own axes (Self) or the parent's (World).</summary>
+        public void Rotate(Vector3 eulers, Space relativeTo)
+        {
+            Quaternion q = Quaternion.Euler(eulers.x, eulers.y, eulers.z);
+            localRotation = relativeTo == Space.Self ? localRotation * q : q * localRotation;
+        }
+
         /// <summary>Finds a child by name, or a descendant by path ("a/b").</summary>
         public Transform Find(string path)
         {
