@@ -18,6 +18,7 @@ public static class Program
         foreach (var table in TableCounts().Where(t => t.Value > 0))
             Console.WriteLine("  " + table.Key + ": " + table.Value + " rows");
         // The screens, each on rows it writes and values it sets as the server would.
+        SelectRoleDemo.Run();
         return 0;
     }
 
