@@ -36,7 +36,7 @@ public static class SelectRoleDemo
             CreatePlayerRow(3, 30, 1, 3001, 3101, 200f, "Nil")));
         // Occupation: default model, female model, default weapon; skin: model; equipment: stars, component, model.
         FB_OccupationBaseProvider.Instance.LoadFromMemory(FBTableWriter.Build(
-            new object[] { 10, 1011, 1012, 1013 }, new object[] { 20, 2011, 2012, 2013 }, new object[] { 30, 3011, 3012, 3013 }));
+            new object[] { 10, 1021, 1022, 1023 }, new object[] { 20, 2021, 2022, 2023 }, new object[] { 30, 3021, 3022, 3023 }));
         FB_PlayerSkinBaseProvider.Instance.LoadFromMemory(FBTableWriter.Build(new object[] { 501, 5010 }, new object[] { 601, 6010 }));
         FB_EquipAttrProvider.Instance.LoadFromMemory(FBTableWriter.Build(new object[] { 7001, 3, (int)ComponentType.RightWeapon, 7010 }));
     }

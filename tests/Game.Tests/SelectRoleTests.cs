@@ -88,7 +88,7 @@ public class SelectRoleTests : IDisposable
         Assert.False(Selected(1));
         Assert.Equal(0, GameManager.gameManager.SelectRoleNum);
         Assert.Equal("Feng", GameManager.gameManager.PlayerDataPool.KneadFaceData.CurRoleFace.CharName);
-        Assert.Equal("1011", m_Logic.Model.name);
+        Assert.Equal("1021", m_Logic.Model.name);
         Assert.Equal(170f, Yaw(m_Logic.Model.transform), 1);
         Assert.Equal("23000", Attr.m_lstGameObj[12].GetComponent<UILabel>().text);
         Assert.Equal("WSUIeffect/WS_UI_xrjm_SelectRole_01_KZ", Slot(0).Find("SelectBg/Glisten/effect_6").GetChild(0).name);
@@ -189,7 +189,7 @@ public class SelectRoleTests : IDisposable
         ScreenKit.Click(Attr.m_lstUIButton[2]);
         Assert.False(create.activeSelf);
         Assert.True(Selected(0));
-        Assert.Equal("1011", m_Logic.Model.name);
+        Assert.Equal("1021", m_Logic.Model.name);
         CEventManager.Instance.FireEvent(EEventType.Event_BackCreateRoleUI, 2);
         Assert.True(create.activeSelf);
         Assert.Equal(2, GameManager.gameManager.SelectRoleNum);
@@ -238,5 +238,123 @@ public class SelectRoleTests : IDisposable
         CEventManager.Instance.FireEvent(EEventType.Event_ResetGuaDianForRotateCamera);
         ScreenKit.Frames(40);
         Assert.Equal(new Vector3(0.5f, 1.2f, 2f).ToString(), Camera.main.transform.localPosition.ToString());
+    }
+
+    [Fact]
+    public void WithoutConfig40102TheCountdownStartsAt60()
+    {
+        TestData.NewGame();
+        SelectRoleDemo.WriteRows();
+        FB_ClientConfigProvider.Instance.Clear();
+        Open(SelectRoleDemo.Characters(), false);
+        ScreenKit.Frames(3, 1f);
+        Assert.Equal("Entering in 59 s", CountDown);
+    }
+
+    [Fact]
+    public void TheStoredRoleIsSelectedFirstOnlyWhenAllThreePreferencesAreSet()
+    {
+        TestData.NewGame();
+        Open(null);
+        PlayerPreferenceData.CurGuid = 300;
+        PlayerPreferenceData.RoleName = "Lan";
+        m_Logic.InitByCharList(SelectRoleDemo.Characters());
+        Assert.True(Selected(0));
+        Dispose();
+
+        Open(null);
+        PlayerPreferenceData.CurGuid = 300;
+        PlayerPreferenceData.RoleName = "Lan";
+        PlayerPreferenceData.LastLevel = 210;
+        m_Logic.InitByCharList(SelectRoleDemo.Characters());
+        Assert.True(Selected(2));
+        Assert.False(Selected(0));
+        Assert.Equal(2, GameManager.gameManager.SelectRoleNum);
+    }
+
+    [Fact]
+    public void AnActiveBanShowsItsWholeMinutesAtLeastOneAndAPastBanLetsTheRoleEnter()
+    {
+        TestData.NewGame();
+        List<CharListUnit> list = One(10, Now + 150_000);
+        Open(list);
+        Enter();
+        list[0].BanTime = Now + 30_000;
+        Enter();
+        Assert.Equal(new[] { "Banned for 2 more minutes", "Banned for 1 more minutes" }, MessageTipManager.ShownTips);
+        Assert.Null(Sent);
+        list[0].BanTime = Now - 1;
+        Enter();
+        Assert.Equal("Mo", Sent.CharName);
+    }
+
+    [Fact]
+    public void Level50NeedsTheFirstPackageAndLevel200NeedsBatchVersion2OrMinus99()
+    {
+        TestData.NewGame();
+        List<CharListUnit> list = One(49);
+        Open(list);
+        GameManager game = GameManager.gameManager;
+        game.IsDownLoadFirstZip = true;
+        Action expectBox = () =>
+        {
+            Enter();
+            Assert.Null(Sent);
+            Assert.Contains(UIInfo.ResLoadMsgBox, UIManager.OpenUIs);
+            Assert.Equal("Download the first resource package to go on", game.ResLoadMsgBoxText);
+            UIManager.OpenUIs.Clear();
+        };
+        Action expectEnter = () =>
+        {
+            Enter();
+            Assert.Equal(list[0].CharLvl, Sent.CharLvl);
+            GameServer.Received.Clear();
+            SelectRoleUILogic.ButtonLocked = false;
+        };
+        expectEnter();
+        list[0].CharLvl = 50;
+        expectBox();
+        game.IsDownLoadFirstZip = false;
+        list[0].CharLvl = 200;
+        game.BatchSubVersion = "1";
+        expectBox();
+        game.BatchSubVersion = "-99";
+        expectEnter();
+        game.BatchSubVersion = "2";
+        expectEnter();
+    }
+
+    [Fact]
+    public void TheModelAndWeaponComeFromTheSkinsTheRightHandWeaponOrTheOccupation()
+    {
+        TestData.NewGame();
+        SelectRoleDemo.WriteRows();
+        FB_EquipAttrProvider.Instance.LoadFromMemory(FBTableWriter.Build(
+            new object[] { 7002, 1, 2, 7020 }, new object[] { 7001, 3, (int)ComponentType.RightWeapon, 7010 }));
+        var equip = new List<SMDEquipItem> { new SMDEquipItem { ItemId = 7002 }, new SMDEquipItem { ItemId = 7001 } };
+        Open(new List<CharListUnit>
+        {
+            new CharListUnit { CharGuid = 1, CharName = "Feng", CharMenPai = 10, CharSex = 1, Equip = equip },
+            new CharListUnit { CharGuid = 2, CharName = "Yun", CharMenPai = 30, CharSex = 1 },
+            new CharListUnit { CharGuid = 3, CharName = "Lan", CharMenPai = 20, CharSex = 2, AvatarCloth = 501, AvatarWeapon = 601, Equip = equip },
+            new CharListUnit { CharGuid = 4, CharName = "Mei", CharMenPai = 20, CharSex = 2 },
+        }, false);
+        Func<string> shown = () => m_Logic.Model.name + " " + string.Join(",", Enumerable.Range(0, m_Logic.Model.transform.Find("Model").childCount)
+            .Select(i => m_Logic.Model.transform.Find("Model").GetChild(i).name).Where(n => n.StartsWith("Weapon")));
+        Assert.Equal("1021 Weapon_7010", shown());
+        Click(1);
+        Assert.Equal("3021 Weapon_3023", shown());
+        Click(2);
+        Assert.Equal("5010 Weapon_6010", shown());
+        Click(3);
+        Assert.Equal("2022 Weapon_2023", shown());
+        // Without its occupation row: model MenPai * 100 + 11 and no weapon.
+        FB_OccupationBaseProvider.Instance.Clear();
+        Click(1);
+        Assert.Equal("3011 ", shown());
+        // Creating: the CreatePlayer row's own model and weapon.
+        Click(0);
+        CEventManager.Instance.FireEvent(EEventType.Event_BackCreateRoleUI, 3);
+        Assert.Equal("9000 ", shown());
     }
 }
