@@ -66,7 +66,9 @@ public static class SelectRoleDemo
         ScreenKit.Widget<UISprite>("MenPaiIcon", slot);
         ScreenKit.Widget<UILabel>("NameLabel", slot);
         ScreenKit.Node("CreateRole", slot);
-        ScreenKit.Widget<UILabel>("CreateRoleLabel", slot).text = "Create a character";
+        UILabel create = ScreenKit.Widget<UILabel>("CreateRoleLabel", slot);
+        create.text = "Create a character";
+        create.gameObject.SetActive(false);
         ScreenKit.Node("Bg", ScreenKit.Node("Level", slot));
         ScreenKit.Node("Bg", ScreenKit.Node("HuaShenLevel", slot));
         ScreenKit.Widget<UIButton>("Button", slot);
@@ -136,6 +138,8 @@ public static class SelectRoleDemo
         SelectRoleUILogic logic = ScreenKit.Attach<SelectRoleUILogic>(root);
         logic.InitByCharList(Characters());
         ScreenKit.Frames(3, 1f);
+        Console.WriteLine("  loading background: " + ScreenKit.Attr(root).m_lstTexture[0].mainTexture.name);
+        Console.Write(ScreenKit.Describe(SlotOf(root, 0)));
         Console.WriteLine(Show(root, logic));
         ScreenKit.Click(ButtonOf(root, 2));
         Console.WriteLine("Click slot 2, wait 2 s:");
@@ -143,7 +147,8 @@ public static class SelectRoleDemo
         Console.WriteLine(Show(root, logic));
         Console.WriteLine("Click the empty slot 3 (create role), then back:");
         ScreenKit.Click(ButtonOf(root, 3));
-        Console.WriteLine("  create view: model " + logic.Model.name + ", camera at " + Camera.main.transform.localPosition + ", list shown " + ScreenKit.Attr(root).m_lstGameObj[1].activeSelf);
+        Console.WriteLine("  create view: model " + logic.Model.name + ", camera fov " + Camera.main.fieldOfView + " bound to "
+            + logic.RotateLogic.BindPoint.name + ", list shown: " + ScreenKit.Attr(root).m_lstGameObj[1].activeSelf);
         ScreenKit.Click(ScreenKit.Attr(root).m_lstUIButton[2]);
         Console.WriteLine(Show(root, logic));
         Console.WriteLine("Wait for the countdown to enter:");
