@@ -22,6 +22,7 @@ public static class Program
         FestivalDemo.Run();
         LuckyRollDemo.Run();
         ExpPotionDemo.Run();
+        SelectRoleDemo.Run();
         return 0;
     }
 
