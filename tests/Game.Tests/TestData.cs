@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>A fresh copy of the shipped data folder, set as the engine's data path.</summary>
+/// <summary>The engine's data path for a test: the shipped data, or a fresh copy a test may change.</summary>
 static class TestData
 {
     static string s_Folder;
@@ -15,17 +15,26 @@ static class TestData
     public static string NewDataFolder()
     {
         if (s_Folder != null && Directory.Exists(s_Folder)) Directory.Delete(s_Folder, true);
-        string root = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
         string folder = Path.Combine(Path.GetTempPath(), "gamedata-" + Guid.NewGuid().ToString("N"));
-        foreach (string file in Directory.GetFiles(Path.Combine(root, "data"), "*.txt", SearchOption.AllDirectories))
+        foreach (string file in Directory.GetFiles(ShippedData, "*.txt", SearchOption.AllDirectories))
         {
-            string target = Path.Combine(folder, Path.GetRelativePath(Path.Combine(root, "data"), file));
+            string target = Path.Combine(folder, Path.GetRelativePath(ShippedData, file));
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             File.Copy(file, target);
         }
         Application.streamingAssetsPath = s_Folder = folder;
         return folder;
+    }
+
+    /// <summary>The repository's data folder.</summary>
+    static string ShippedData
+    {
+        get
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
+            return Path.Combine(root, "data");
+        }
     }
 
     static GameObject s_Game;
@@ -35,7 +44,7 @@ static class TestData
     public static void NewGame()
     {
         if (s_Game != null) UnityEngine.Object.Destroy(s_Game);
-        NewDataFolder();
+        Application.streamingAssetsPath = ShippedData;
         Program.StartGame();
         s_Game = GameManager.gameManager.gameObject;
         UIManager.OpenUIs.Clear();
