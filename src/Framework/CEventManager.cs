@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Reflection;
 
 /// <summary>Dispatches game events by type to the handlers registered for them, with their arguments.</summary>
-public class CEventManager
+public class CEventManager : Singleton<CEventManager>
 {
-    static CEventManager s_Instance;
-    public static CEventManager Instance { get { return s_Instance ?? (s_Instance = new CEventManager()); } }
-
     readonly Dictionary<EEventType, List<Delegate>> m_Handlers = new Dictionary<EEventType, List<Delegate>>();
 
     public void RegisterEvent(EEventType type, Action handler) { Add(type, handler); }

@@ -3,11 +3,8 @@ using UnityEngine;
 
 /// <summary>Creates effects under their parents and removes them by group. The effect's art is the
 /// engine's asset; here each effect is a placeholder object named by its path.</summary>
-public class EffectManager
+public class EffectManager : Singleton<EffectManager>
 {
-    static EffectManager s_Instance;
-    public static EffectManager Instance { get { return s_Instance ?? (s_Instance = new EffectManager()); } }
-
     readonly Dictionary<string, List<GameObject>> m_Groups = new Dictionary<string, List<GameObject>>();
 
     public void CreateEffect(string path, GameObject parent, int layer, string groupName, int sortingOrder = -1)

@@ -3,11 +3,8 @@ using GameServerStandIn;
 namespace Shark
 {
     /// <summary>The client's connection to the game server.</summary>
-    public class NetworkSystem
+    public class NetworkSystem : Singleton<NetworkSystem>
     {
-        static NetworkSystem s_Instance;
-        public static NetworkSystem Instance { get { return s_Instance ?? (s_Instance = new NetworkSystem()); } }
-
         public void SendMessage(CGMessage message) { GameServer.Receive(message); }
 
         /// <summary>Asks the server to enter the game with the character.</summary>

@@ -12,7 +12,6 @@ namespace UnityEngine
 
         public static void EnableKeyword(string keyword) { EnabledKeywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { EnabledKeywords.Remove(keyword); }
-        public static bool IsKeywordEnabled(string keyword) { return EnabledKeywords.Contains(keyword); }
         public static void SetGlobalColor(string name, Color value) { GlobalColors[name] = value; }
         public static void SetGlobalFloat(string name, float value) { GlobalFloats[name] = value; }
     }

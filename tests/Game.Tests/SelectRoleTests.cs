@@ -60,7 +60,7 @@ public class SelectRoleTests : IDisposable
         Assert.True(LoadingWindow.IsFirst);
         Assert.Equal("SelectRoleUI", QKDot.Instance.Dots.Last());
         Assert.Equal(4, GameManager.gameManager.GameSettingManager.QualityLevel);
-        Assert.True(Shader.IsKeywordEnabled("OnSelectRoleUI") && Shader.IsKeywordEnabled("WEATHER_ON"));
+        Assert.True(Shader.EnabledKeywords.Contains("OnSelectRoleUI") && Shader.EnabledKeywords.Contains("WEATHER_ON"));
         Assert.False(m_Root.transform.Find("KneadFaceUI").gameObject.activeSelf);
         m_Logic.InitByCharList(SelectRoleDemo.Characters());
         ScreenKit.Frames(3, 1f);
