@@ -59,10 +59,10 @@ public class LuckyRollActivityTip : ComponentBase
         }
 
         UITool.SetChildActiveFalse(index, m_Grid.transform);
-        // Scroll reset and grid reposition run after all rows are filled, so the layout uses the
-        // final child count.
-        m_ScrollView.ResetPosition();
+        // Grid reposition and scroll reset run after all rows are filled, so the layout uses the
+        // final child count and the scroll view the repositioned rows.
         m_Grid.Reposition();
+        m_ScrollView.ResetPosition();
     }
 
     private void OnClickCloseBtn()

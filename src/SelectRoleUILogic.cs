@@ -634,7 +634,7 @@ public class SelectRoleUILogic : global::ComponentBase
 
 		// Stops the sound of the animation that is playing, so it does not carry over when the
 		// create view is left.
-		if (ObjAnima.AnimLogic.m_curAnimData != null) {
+		if (ObjAnima != null && ObjAnima.AnimLogic.m_curAnimData != null) {
 			if (ObjAnima.AnimLogic.m_curAnimData.SoundID > 0) {
 				ObjAnima.StopPreSound (ObjAnima.AnimLogic.m_curAnimData.SoundID);
 			}
@@ -695,6 +695,8 @@ public class SelectRoleUILogic : global::ComponentBase
             GameManager.gameManager.SoundManager.PlaySoundEffect((int)SoundIdConfig.Menu_SelectRole_Change, 1.0f);
             SetRoleBackground(SelectIndex, GetCreatePlayerIndex(CharList[SelectIndex].CharMenPai, CharList[SelectIndex].CharSex), CharList[SelectIndex], true, false, () => {
                 FB_CreatePlayer tlbCreatePlayer = FB_CreatePlayerProvider.Instance.GetDataById(GetCreatePlayerIndex(CharList[SelectIndex].CharMenPai, CharList[SelectIndex].CharSex));
+                if (tlbCreatePlayer == null)
+                    return;
                 // The effect and frame colour are chosen by the MenPai value from the CreatePlayer
                 // table. Values other than 10, 20, 30 and 40 get no effect.
                 switch (tlbCreatePlayer.MenPai)
@@ -1225,6 +1227,7 @@ public class SelectRoleUILogic : global::ComponentBase
 
         //预加载后面要播的动作特效
         GameManager.gameManager.PreLoadMgr.PreloadEffectForAnim(vCreatePlayer.ShowAniID, 30);
+        bool bWasBloodAwaken = IsBloodAwaken;
         // Runs after InitCreateRoleModel has loaded or reused the model. It reads dic[nIndex]
         // again, so the loader must have stored the model under nIndex by then.
         Action OnloadModelFinishOnExt = () =>
@@ -1304,10 +1307,10 @@ public class SelectRoleUILogic : global::ComponentBase
 						if (IsLogin)
 						{
 
-							// IsBloodAwaken still holds the previous call's value here. Leaving
+							// bWasBloodAwaken holds the previous call's value. Leaving
 							// the blood view plays the login idle animation, and otherwise a
 							// random leisure animation plays.
-							nAinimId = IsBloodAwaken? vCreatePlayer.LoginIdleAnimID : GetRandomLeisureId();
+							nAinimId = bWasBloodAwaken? vCreatePlayer.LoginIdleAnimID : GetRandomLeisureId();
 						}
 						else
 						{
@@ -1316,7 +1319,7 @@ public class SelectRoleUILogic : global::ComponentBase
 
 
 						ObjAnima.AnimLogic.Play(nAinimId);
-						if (IsBloodAwaken)
+						if (bWasBloodAwaken)
 						{
 							if (vBloodPosModel != null && elogic != null)
 							{
@@ -1355,7 +1358,7 @@ public class SelectRoleUILogic : global::ComponentBase
 						RotateLogic.SetCameraState(null, false);
 					}
 				}
-				else if(IsBloodAwaken)
+				else if(bWasBloodAwaken)
 				{
 					if (vCharUnit == null && !vCreatePlayer.CamBindPoint.Equals("Nil") && modelTrans != null)
 					{

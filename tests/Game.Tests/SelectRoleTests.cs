@@ -99,7 +99,8 @@ public class SelectRoleTests : IDisposable
     public void ClickingAnotherSlotSelectsItButTheSelectedSlotOrALockedScreenDoesNothing()
     {
         TestData.NewGame();
-        Open(SelectRoleDemo.Characters());
+        List<CharListUnit> chars = SelectRoleDemo.Characters();
+        Open(chars);
         GameObject first = m_Logic.Model;
         Click(2);
         Assert.True(Selected(2));
@@ -116,6 +117,12 @@ public class SelectRoleTests : IDisposable
         Click(1);
         Assert.True(Selected(2));
         Assert.Equal("5010", m_Logic.Model.name);
+        // A character whose MenPai and sex match no CreatePlayer row is selected, with no effect.
+        SelectRoleUILogic.ButtonLocked = false;
+        chars[0].CharMenPai = 50;
+        Click(0);
+        Assert.True(Selected(0));
+        Assert.Equal(0, Slot(0).Find("SelectBg/Glisten/effect_6").childCount);
     }
 
     [Fact]
@@ -199,6 +206,13 @@ public class SelectRoleTests : IDisposable
         Open(new List<CharListUnit>());
         Assert.True(Attr.m_lstGameObj[0].activeSelf);
         Assert.Equal("9000", m_Logic.Model.name);
+        ScreenKit.Click(Attr.m_lstUIButton[2]);
+        Assert.Contains(UIInfo.RegisterWindow, UIManager.OpenUIs);
+        Dispose();
+
+        // Back before any model has loaded (no CreatePlayer rows) still goes back.
+        TestData.NewGame();
+        Open(new List<CharListUnit>(), false);
         ScreenKit.Click(Attr.m_lstUIButton[2]);
         Assert.Contains(UIInfo.RegisterWindow, UIManager.OpenUIs);
     }
