@@ -265,9 +265,9 @@ public class ExpPotionUnit : ComponentBase
         // UseParam 1203 gives 3 * 10 = 30; only the last two digits count.
         int v_ExpBuff = useParam % 100 * 10;
         int v_CurExpBuff = 0;
-        // Logic 92 compares against the HuaShen bonus, all others against the normal exp potion
-        // bonus.
-        if(type == 92)
+        // The HuaShen logic compares against the HuaShen bonus, all others against the normal exp
+        // potion bonus.
+        if(type == (int)ELogicId.IncreaseHuaShenExp)
         {
             if(GameManager.gameManager.PlayerDataPool.ExpCSData != null) v_CurExpBuff = (int)GameManager.gameManager.PlayerDataPool.ExpCSData.HuaShenExpPotion;
         }
@@ -282,7 +282,7 @@ public class ExpPotionUnit : ComponentBase
     /// <summary>
     /// Item ids counted as HuaShen potions; their active state is read from HuaShenExpPotion.
     /// </summary>
-    private int[] m_HuaShenExpPitionItemIdArray = new int[]{
+    private int[] m_HuaShenExpPotionItemIdArray = new int[]{
             (int)EItemId.EItemId_HuaShenExp_Disappear1,
             (int)EItemId.EItemId_HuaShenExp_Disappear2,
             (int)EItemId.EItemId_HuaShenExp_Disappear3,
@@ -292,9 +292,9 @@ public class ExpPotionUnit : ComponentBase
         };
     bool IsHuaShenExpItem(int id)
     {
-        for(int i = 0; i< m_HuaShenExpPitionItemIdArray.Length; i++)
+        for(int i = 0; i< m_HuaShenExpPotionItemIdArray.Length; i++)
         {
-            if(m_HuaShenExpPitionItemIdArray[i] == id)
+            if(m_HuaShenExpPotionItemIdArray[i] == id)
             {
                 return true;
             }
