@@ -98,7 +98,7 @@ public class FescarnicalItem : ComponentBase{
 	/// <summary>
 	/// Values must match LogicId in the reward config; only some of them have a go-to branch below.
 	/// </summary>
-	enum ETargetLogidID
+	enum ETargetLogicID
 	{
 		ID_RiChangShiLian = 1,
 		ID_ExpCopyScene = 2,
@@ -152,7 +152,7 @@ public class FescarnicalItem : ComponentBase{
 					}
 					else
 					{
-						if ((ETargetLogidID) vReward.LogicId == ETargetLogidID.ID_RiChangShiLian)
+						if ((ETargetLogicID) vReward.LogicId == ETargetLogicID.ID_RiChangShiLian)
 						{
 							// Closes the boss panel and drops cached UI first so the activity
 							// panel is not opened over a stale stack.
@@ -168,28 +168,28 @@ public class FescarnicalItem : ComponentBase{
 			}
 			else
 			{
-				ETargetLogidID id = (ETargetLogidID) vReward.LogicId;
+				ETargetLogicID id = (ETargetLogicID) vReward.LogicId;
 				switch (id)
 				{
-					case ETargetLogidID.ID_WorldBoss:
+					case ETargetLogicID.ID_WorldBoss:
 						WorldBossBtnClick(1);
 						break;
-					case ETargetLogidID.ID_PersonalBoss:
+					case ETargetLogicID.ID_PersonalBoss:
 						WorldBossBtnClick(4);
 						break;
-					case ETargetLogidID.ID_FreePersonBoss:
+					case ETargetLogicID.ID_FreePersonBoss:
 						WorldBossBtnClick(3);
 						break;
-					case ETargetLogidID.ID_Wish:
-					case ETargetLogidID.ID_ItemXunBao:
-					case ETargetLogidID.ID_ShenWenXunBao:
-					case ETargetLogidID.ID_ShenPuXunBao:
-					case ETargetLogidID.ID_ChaoFanXunBao:
-					case ETargetLogidID.ID_HuanShenXunBao:
+					case ETargetLogicID.ID_Wish:
+					case ETargetLogicID.ID_ItemXunBao:
+					case ETargetLogicID.ID_ShenWenXunBao:
+					case ETargetLogicID.ID_ShenPuXunBao:
+					case ETargetLogicID.ID_ChaoFanXunBao:
+					case ETargetLogicID.ID_HuanShenXunBao:
 						OpenUIOnClick();
 						break;
-                    case ETargetLogidID.ID_QiangHua:
-                        QianHuaBtnOnClick();
+                    case ETargetLogicID.ID_QiangHua:
+                        QiangHuaBtnOnClick();
                         break;
             }
 			}
@@ -246,7 +246,7 @@ public class FescarnicalItem : ComponentBase{
 	{
 		if (vReward.FuntionOpenID != (int) EFunctionOpenID.ID_NONE)
 		{
-			bool Open = (GameManager.gameManager.PlayerDataPool.FunctionOpen).GetBitFlag(vReward.FuntionOpenID);
+			bool Open = GameManager.gameManager.PlayerDataPool.FunctionOpen.GetBitFlag(vReward.FuntionOpenID);
 			if (!Open)
 			{
 				FB_FunctionBase fInfo = FB_FunctionBaseProvider.Instance.GetDataById(vReward.FuntionOpenID);
@@ -293,7 +293,7 @@ public class FescarnicalItem : ComponentBase{
 		}
 	}
 
-	void QianHuaBtnOnClick()
+	void QiangHuaBtnOnClick()
 	{
 		if (CheckFunctionOpen() == false)
 		{
@@ -330,7 +330,7 @@ public class FescarnicalItem : ComponentBase{
 		// makes the already opened panel read it.
 		if (vReward.UIID == UIInfo.OhterPanel)
 		{
-			if ((ETargetLogidID)vReward.LogicId == ETargetLogidID.ID_ShenPuXunBao)
+			if ((ETargetLogicID)vReward.LogicId == ETargetLogicID.ID_ShenPuXunBao)
 			{
 				UIManager.ShowUI(UIInfo.OhterPanel, (bSync, vParam) =>
 				{
@@ -338,15 +338,15 @@ public class FescarnicalItem : ComponentBase{
 					CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
 				});
 			}
-			else if((ETargetLogidID) vReward.LogicId == ETargetLogidID.ID_ShenWenXunBao)
+			else if((ETargetLogicID) vReward.LogicId == ETargetLogicID.ID_ShenWenXunBao)
 			{
 				UIManager.ShowUI(UIInfo.OhterPanel, (bSync, vParam) =>
 				{
-					UIManager.AddCacheUIInfo((int)EOhterPanelType.EPT_FuwénXunbao);
+					UIManager.AddCacheUIInfo((int)EOhterPanelType.EPT_FuWenXunBao);
 					CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
 				});
 			}
-			else if ((ETargetLogidID) vReward.LogicId == ETargetLogidID.ID_ChaoFanXunBao)
+			else if ((ETargetLogicID) vReward.LogicId == ETargetLogicID.ID_ChaoFanXunBao)
 			{
 				UIManager.ShowUI(UIInfo.OhterPanel,(bSync, vParam) =>
 				{
@@ -354,7 +354,7 @@ public class FescarnicalItem : ComponentBase{
 					CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
 				});
 			}
-			else if((ETargetLogidID) vReward.LogicId == ETargetLogidID.ID_HuanShenXunBao)
+			else if((ETargetLogicID) vReward.LogicId == ETargetLogicID.ID_HuanShenXunBao)
 			{
 				UIManager.ShowUI(UIInfo.OhterPanel,(bSync, vParam) =>
 				{

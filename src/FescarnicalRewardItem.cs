@@ -79,10 +79,10 @@ public class FescarnicalRewardItem : ComponentBase{
 		}
 	}
 
-	public void InitInfo(Shark.FB_SYHFestivalCarnivalMission Index)
+	public void InitInfo(Shark.FB_SYHFestivalCarnivalMission vMission)
 	{
-		vInfo = Index;
-		m_JiFen.text = Index.ScoreLimit.ToString() + StrDictionary.GetClientDictionaryString(1671036);
+		vInfo = vMission;
+		m_JiFen.text = vMission.ScoreLimit.ToString() + StrDictionary.GetClientDictionaryString(1671036);
 		CItem itemInfo = new CItem();
 		itemInfo.ItemId = vInfo.ShowItemId;
 		m_ItemIcon.ChangeItem(itemInfo,m_BitNum);  
@@ -105,8 +105,8 @@ public class FescarnicalRewardItem : ComponentBase{
 	/// </summary>
 	public bool GetTreasureRecord(int Index,int Md)
 	{
-		int cou = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(Md));
-		if ((cou & (1<<Index)) == 0)
+		int record = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(Md));
+		if ((record & (1<<Index)) == 0)
 		{
 			return true;
 		}

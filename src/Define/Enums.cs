@@ -131,7 +131,7 @@ public enum EOhterPanelType
 {
     EPT_JinJieLaoKe = 1,
     EPT_ShenPu,
-    EPT_FuwénXunbao,
+    EPT_FuWenXunBao,
     EPT_ChaoFanXunBao,
     EPT_HuanShenXunBao,
     EPT_PVPFacion,

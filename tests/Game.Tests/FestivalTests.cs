@@ -203,7 +203,7 @@ public class FestivalTests
         Assert.Equal("open " + boss + "; cache 1; ", GoTo(1));
         Assert.Equal("open " + boss + "; cache 4; ", GoTo(2));
         Assert.Equal("open " + boss + "; cache 3; ", GoTo(3));
-        Assert.Equal("open " + other + "; cache " + (int)EOhterPanelType.EPT_FuwénXunbao + "; switch", GoTo(4));
+        Assert.Equal("open " + other + "; cache " + (int)EOhterPanelType.EPT_FuWenXunBao + "; switch", GoTo(4));
         Assert.Equal("open " + other + "; cache ; ", GoTo(5));
         Assert.Equal("open " + UIInfo.ExpPanel + "; cache ; ", GoTo(6));
         Assert.Equal("open " + UIInfo.QiangHuaPanel + "; cache " + UIInfo.QiangHuaPanel + ":" + (int)EQiangHuaType.QH_TianGong + "; ", GoTo(7));
