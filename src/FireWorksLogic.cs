@@ -14,7 +14,7 @@ public class FireWorksLogic : ComponentBase {
 	private UIGrid m_RewardGrid;
 	private GameObject m_RewardObj;
 	private UIItemCtrl m_FireWorks;
-	private UILabel m_TimeLable;
+	private UILabel m_TimeLabel;
 	private UILabel m_LeftCountLabel;
 	private int FireWorkItemId;
 	
@@ -43,11 +43,9 @@ public class FireWorksLogic : ComponentBase {
 		m_RewardGrid = goList[0].GetComponent<UIGrid>();
 		m_RewardObj = goList[1];
 		m_FireWorks = CheckAndAddComp<UIItemCtrl>(goList[2]);
-		List<UISprite> spList = att.m_lstSprite;
-		
 		List<UILabel> lblList = att.m_lstLabel;
 		
-		m_TimeLable = lblList[0];
+		m_TimeLabel = lblList[0];
 		m_LeftCountLabel = lblList[1];
 		
 		List<UIButton> btnList = att.m_lstUIButton;
@@ -59,7 +57,7 @@ public class FireWorksLogic : ComponentBase {
 	/// Last shown Seconds component; the label is rebuilt only when it changes, so once per second
 	/// at most.
 	/// </summary>
-	private int nTime1 = -1;
+	private int nLastSeconds = -1;
 	public void CountDown()
 	{
 		ServerConfig sConfig = GameManager.gameManager.ServerCfg;
@@ -68,42 +66,42 @@ public class FireWorksLogic : ComponentBase {
 		DateTime DtNow = new DateTime(ServerTimeHelper.CurServerTime * 10000);
 		if (DtNow < DtEnd)
 		{
-			TimeSpan NowTime = DtEnd - DtNow;
-			if (nTime1 != NowTime.Seconds)
+			TimeSpan LeftTime = DtEnd - DtNow;
+			if (nLastSeconds != LeftTime.Seconds)
 			{
-				nTime1 = NowTime.Seconds;
+				nLastSeconds = LeftTime.Seconds;
 				StringBuilder sb = MyStrBuilder.Get();
 				// Only the two largest units are shown, e.g. 1 day 3 hours, or 2 hours 15 minutes.
-				if (NowTime.Days != 0)
+				if (LeftTime.Days != 0)
 				{
-					sb.Append(NowTime.Days);
+					sb.Append(LeftTime.Days);
 					sb.Append(Utils.Day);
-					sb.Append(NowTime.Hours);
+					sb.Append(LeftTime.Hours);
 					sb.Append(Utils.Hour);
 				}
-				else if (NowTime.Hours != 0)
+				else if (LeftTime.Hours != 0)
 				{
-					sb.Append(NowTime.Hours);
+					sb.Append(LeftTime.Hours);
 					sb.Append(Utils.Hour);
-					sb.Append(NowTime.Minutes);
+					sb.Append(LeftTime.Minutes);
 					sb.Append(Utils.Minute);
 				}
 				else
 				{
-					sb.Append(NowTime.Minutes);
+					sb.Append(LeftTime.Minutes);
 					sb.Append(Utils.Minute);
 				}
 
 				string str = sb.ToString();
 				MyStrBuilder.Recycle(sb);
-				m_TimeLable.text = str;
+				m_TimeLabel.text = str;
 
 			}
 		}
 		else
 		{
 			// After the end time a fixed dictionary text replaces the countdown.
-			m_TimeLable.text = StrDictionary.GetClientDictionaryString(1671001);
+			m_TimeLabel.text = StrDictionary.GetClientDictionaryString(1671001);
 		}
 	}
 
@@ -137,7 +135,7 @@ public class FireWorksLogic : ComponentBase {
 			return;
 		if (IsOpenActivityFireWorks() == false)
 			return;
-		int CurWolrdLvl = sConfig.ActivityFireWorksWorldLvl;
+		int CurWorldLvl = sConfig.ActivityFireWorksWorldLvl;
 		int PlayTimes = sConfig.ActivityFireWorksAwardIndex;
 		List<FB_SYHXianYuShengHuiAward> BagInfo = GetAwardList();
 		FB_SYHXianYuShengHuiAward Tab = null;
@@ -150,7 +148,7 @@ public class FireWorksLogic : ComponentBase {
 				{
 					if (BagInfo[i].XianYuId == 2)
 					{
-						if (CurWolrdLvl < BagInfo[i].LevelLimit)
+						if (CurWorldLvl < BagInfo[i].LevelLimit)
 						{
 							break;
 						}
@@ -167,12 +165,12 @@ public class FireWorksLogic : ComponentBase {
 			return;
 		}
 
-		FB_SYHBonusByStage vBounseTab = FB_SYHBonusByStageProvider.Instance.GetDataById(Tab.AwardIdex);
-		if (vBounseTab == null)
+		FB_SYHBonusByStage vBonusTab = FB_SYHBonusByStageProvider.Instance.GetDataById(Tab.AwardIdex);
+		if (vBonusTab == null)
 		{
 			return;
 		}
-		FireWorkItemId = vBounseTab.GetItemIDList(0);
+		FireWorkItemId = vBonusTab.GetItemIDList(0);
 		if (FireWorkItemId < 0)
 		{
 			return;
@@ -208,8 +206,8 @@ public class FireWorksLogic : ComponentBase {
 		int realNum = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMDI_XianYuSHActivity1); 
 		// Rolls left until the next multiple of 125, e.g. 300 done gives 375 - 300 = 75; at
 		// exactly 250 it gives 125.
-		int su = (realNum / 125 + 1) * 125 - realNum;
-		m_LeftCountLabel.text = string.Format("{0}次後必得盛會秘寶",su);
+		int nLeftCount = (realNum / 125 + 1) * 125 - realNum;
+		m_LeftCountLabel.text = string.Format("{0}次後必得盛會秘寶",nLeftCount);
 	}
 
 	public void SetBtnState()
@@ -236,8 +234,7 @@ public class FireWorksLogic : ComponentBase {
 		List<FB_SYHXianYuShengHuiAward>  list = FB_SYHXianYuShengHuiAwardProvider.Instance.ListData;
 		for (int i = 0; i < list.Count; i++)
 		{
-			FB_SYHXianYuShengHuiAward tab = list[i];
-			temList.Add(tab);
+			temList.Add(list[i]);
 		}
 		return temList;
 	}
