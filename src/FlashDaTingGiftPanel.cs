@@ -97,8 +97,8 @@ class FlashDaTingGiftPanel : ComponentBase
         var xstatus = FlashMgr.Instance.GetVipPrizeStatus(x);
         var ystatus = FlashMgr.Instance.GetVipPrizeStatus(y);
 
-        var xid = x.ID * -1 + (xstatus == 1 ? 30000 : (xstatus == 0 ? 20000 : 0));
-        var yid = y.ID * -1 + (ystatus == 1 ? 30000 : (ystatus == 0 ? 20000 : 0));
-        return yid - xid;
+        var xScore = x.ID * -1 + (xstatus == 1 ? 30000 : (xstatus == 0 ? 20000 : 0));
+        var yScore = y.ID * -1 + (ystatus == 1 ? 30000 : (ystatus == 0 ? 20000 : 0));
+        return yScore - xScore;
     }
 }

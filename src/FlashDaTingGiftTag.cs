@@ -20,7 +20,7 @@ class FlashDaTingGiftTag : ComponentBase
 
     public GameObject CanOpenEffect;
     
-    GameObject itemRoot01;
+    GameObject giftItemRoot;
 
     int nIndex;
     private FB_FlashDaTingReward vData;
@@ -30,7 +30,7 @@ class FlashDaTingGiftTag : ComponentBase
     public override void Awake()
     {
         // Pool root for the reward icon rows, created once per tag.
-        if (itemRoot01 == null) itemRoot01 = UIManager.CreateEmptyNode(this.gameObject);
+        if (giftItemRoot == null) giftItemRoot = UIManager.CreateEmptyNode(this.gameObject);
         InitAttr();
     }
 
@@ -50,8 +50,8 @@ class FlashDaTingGiftTag : ComponentBase
 
             m_CommonGrid = m_AttriList.m_lstGameObj[4].GetComponent<UIGrid>();
             // Template for reward icons; hidden because it only serves as the clone source.
-            m_CommonGiftObj = m_AttriList.m_lstGameObj[6].gameObject;
-            CanOpenEffect = m_AttriList.m_lstGameObj[7].gameObject;
+            m_CommonGiftObj = m_AttriList.m_lstGameObj[6];
+            CanOpenEffect = m_AttriList.m_lstGameObj[7];
             mNoVipTipGo = m_AttriList.m_lstGameObj[8];
 
             CheckAndAddComp<SignGiftItem>(m_CommonGiftObj);
@@ -189,7 +189,7 @@ class FlashDaTingGiftTag : ComponentBase
 
     void UpdateCommonGiftList(FB_FlashDaTingReward vData)
     {
-        NGUITools.HideChildren(this.m_CommonGrid, itemRoot01);
+        NGUITools.HideChildren(this.m_CommonGrid, giftItemRoot);
         int nCommonRewardCount = vData.RewardIDListLength;
         for (int i = 0; i < nCommonRewardCount; ++i)
         {
@@ -197,7 +197,7 @@ class FlashDaTingGiftTag : ComponentBase
             int nRewardNum = vData.GetRewardCountList(i);
             // Reward ids of 0 or less are empty slots and are skipped.
             if (0 >= nRewardId) continue;
-            var obj = NGUITools.GetChild(m_CommonGrid.gameObject, itemRoot01, m_CommonGiftObj);
+            var obj = NGUITools.GetChild(m_CommonGrid.gameObject, giftItemRoot, m_CommonGiftObj);
             obj.SetActive(true);
             SignGiftItem item;
             // Reuses an existing SignGiftItem on a pooled row before adding a new one.

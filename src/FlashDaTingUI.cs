@@ -30,9 +30,9 @@ class FlashDaTingUI : ComponentBase
     void Init(Transform topTr)
     {
         int id = (int)EFlashFuliType.EFlashFuliType_FlashVip;
-        List<FB_FlashDaTingReward> dic = FB_FlashDaTingRewardProvider.Instance.ListData;
+        List<FB_FlashDaTingReward> rewardList = FB_FlashDaTingRewardProvider.Instance.ListData;
         Dictionary<int, bool> dicType = new Dictionary<int, bool>();
-        foreach (FB_FlashDaTingReward item in dic)
+        foreach (FB_FlashDaTingReward item in rewardList)
         {
             dicType[item.Type] = true;
         }

@@ -50,7 +50,7 @@ class FlashTagbtn : ComponentBase
 
     bool IsHaveRedPoint()
     {
-        bool bsuceess = false;
+        bool bHaveRedPoint = false;
         if (mId == (int)EFlashFuliType.EFlashFuliType_FlashVip)
         {
             for (int i = 1; i <= FlashMgr.Instance.GetViplvl(); i++)
@@ -59,24 +59,24 @@ class FlashTagbtn : ComponentBase
                 bool bCanGet = FlashMgr.Instance.IsCanGetDayVipLvl(i);
                 if (bCanGet)
                 {
-                    bsuceess = true;
+                    bHaveRedPoint = true;
                     break;
                 }
             }
         }else if(mId == (int)EFlashFuliType.EFlashFuliType_Loppylogin)
         {
-            bsuceess = FlashMgr.Instance.IsLoginByFlashCenter() && FlashMgr.Instance.IsCanGetLoppyLoginAward();
+            bHaveRedPoint = FlashMgr.Instance.IsLoginByFlashCenter() && FlashMgr.Instance.IsCanGetLoppyLoginAward();
         }
         else if (mId == (int)EFlashFuliType.EFlashFuliType_BindMobile)
         {
             // Red dot also shows when the phone is not bound, as a prompt, same rule as
             // FlashMgr.CheckFlashRedPointt.
-            bsuceess = !FlashMgr.Instance.IsBindMobile() || FlashMgr.Instance.IsCanGetBindMobileReward();
+            bHaveRedPoint = !FlashMgr.Instance.IsBindMobile() || FlashMgr.Instance.IsCanGetBindMobileReward();
         }
         else if (mId == (int)EFlashFuliType.EFlashFuliType_Realname)
         {
-            bsuceess = !FlashMgr.Instance.IsAduit() || FlashMgr.Instance.IsCanAuditReward();
+            bHaveRedPoint = !FlashMgr.Instance.IsAduit() || FlashMgr.Instance.IsCanAuditReward();
         }
-        return bsuceess;
+        return bHaveRedPoint;
     }
 }
