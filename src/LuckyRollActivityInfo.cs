@@ -27,7 +27,7 @@ internal class LuckyRollActivityInfo : ComponentBase
 
     public override void Awake()
     {
-        m_BitNum = (int)Utils.GetBitNumOfItemShowTypeList((int)EItemShowType.ItemXingPan);
+        m_BitNum = Utils.GetBitNumOfItemShowTypeList((int)EItemShowType.ItemXingPan);
         AttributeList att = GetAttrList();
         var goList = att.m_lstGameObj;
         m_ItemCtrl = CheckAndAddComp<UIItemCtrl>(goList[0]);
