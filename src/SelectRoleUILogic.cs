@@ -167,7 +167,7 @@ public class SelectRoleUILogic : global::ComponentBase
         RoleList[2] = attrlist.m_lstGameObj[5];
         RoleList[3] = attrlist.m_lstGameObj[6];
         DianFengLevelPrefab = attrlist.m_lstGameObj[7];
-        m_KneadFaceUIRoot = attrlist.m_lstGameObj[8].gameObject;
+        m_KneadFaceUIRoot = attrlist.m_lstGameObj[8];
         m_KneadFaceUILogic = this.CheckAndAddComp<KneadFaceUILogic>(m_KneadFaceUIRoot, false);
         RotateLogic = this.CheckAndAddComp<RotateSelectRoleCamera>(gameObject, true);
         RotateLogic.SelectLogic = this;
@@ -201,7 +201,7 @@ public class SelectRoleUILogic : global::ComponentBase
 
         FB_ClientConfig config = FB_ClientConfigProvider.Instance.GetDataById(40102);
         if(config!=null)
-           m_CurTime = m_DefalutTime = config.Param;
+           m_CurTime = m_DefaultTime = config.Param;
         // This timer fires once per second with no repeat limit (-1). OnDisable removes it.
         this.m_TimerId = this.CreateAndAddTimer(0, 1.0f, -1, false, new Timer.ProcessOnceCallBack(CountDown),null);
     }
@@ -266,47 +266,47 @@ public class SelectRoleUILogic : global::ComponentBase
         UnityEngine.Object.Destroy(m_SelectScene);
 
         //销毁模型
-        Dictionary<int, GameObject>.Enumerator enumertor = selectModel.GetEnumerator();
-        while (enumertor.MoveNext())
+        Dictionary<int, GameObject>.Enumerator enumerator = selectModel.GetEnumerator();
+        while (enumerator.MoveNext())
         {
             Obj_SelectRole _selectRole =
-                ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumertor.Current.Value);
+                ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumerator.Current.Value);
             if (_selectRole != null)
             {
                 ObjFactory.Inst.RemoveComponent(_selectRole);
             }
             // Combined skinned-mesh children are torn down through their factory before the model
             // itself is destroyed. Blood models skip this step.
-            ComponentFactory.Inst.DestroyChildren<CombineSmrMgr>(enumertor.Current.Value, null);
-            UnityEngine.Object.Destroy(enumertor.Current.Value);
+            ComponentFactory.Inst.DestroyChildren<CombineSmrMgr>(enumerator.Current.Value, null);
+            UnityEngine.Object.Destroy(enumerator.Current.Value);
         }
-        enumertor.Dispose();
-        enumertor = createModel.GetEnumerator();
-        while (enumertor.MoveNext())
+        enumerator.Dispose();
+        enumerator = createModel.GetEnumerator();
+        while (enumerator.MoveNext())
         {
             Obj_SelectRole _selectRole =
-                ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumertor.Current.Value);
+                ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumerator.Current.Value);
             if (_selectRole != null)
             {
                 ObjFactory.Inst.RemoveComponent(_selectRole);
             }
-            ComponentFactory.Inst.DestroyChildren<CombineSmrMgr>(enumertor.Current.Value, null);
-            UnityEngine.Object.Destroy(enumertor.Current.Value);
+            ComponentFactory.Inst.DestroyChildren<CombineSmrMgr>(enumerator.Current.Value, null);
+            UnityEngine.Object.Destroy(enumerator.Current.Value);
         }
-        enumertor.Dispose();
+        enumerator.Dispose();
 
-		enumertor = bloodModel.GetEnumerator();
-		while(enumertor.MoveNext())
+		enumerator = bloodModel.GetEnumerator();
+		while(enumerator.MoveNext())
 		{
 			Obj_SelectRole _selectRole =
-				ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumertor.Current.Value);
+				ObjFactory.Inst.GetComponent<Obj_SelectRole>(enumerator.Current.Value);
 			if (_selectRole != null)
 			{
 				ObjFactory.Inst.RemoveComponent(_selectRole);
 			}
-			UnityEngine.Object.Destroy(enumertor.Current.Value);
+			UnityEngine.Object.Destroy(enumerator.Current.Value);
 		}
-		enumertor.Dispose();
+		enumerator.Dispose();
 
         selectModel.Clear();
         createModel.Clear();
@@ -461,8 +461,8 @@ public class SelectRoleUILogic : global::ComponentBase
     public void OnCreateRoleBtnClick(GameObject go)
     {
         // The handler is bound to the slot's "Button" child, so the parent is the slot itself.
-        GameObject goo = go.transform.parent.gameObject;
-        if (goo==null)
+        GameObject slot = go.transform.parent.gameObject;
+        if (slot==null)
         {
             return;
         }
@@ -475,7 +475,7 @@ public class SelectRoleUILogic : global::ComponentBase
         GameManager.gameManager.PlayerDataPool.AvatarData.EquipHairId = -1;
         GameManager.gameManager.PlayerDataPool.AvatarData.EquipClothId = -1;
 
-        SelectIndex = GetIndex(goo);
+        SelectIndex = GetIndex(slot);
         GameManager.gameManager.SelectRoleNum = SelectIndex;
 
         // On the first visit the create UI initialises itself. Later visits only reset the player
@@ -594,7 +594,7 @@ public class SelectRoleUILogic : global::ComponentBase
 
                 // The character data is written again and the select request is sent only after
                 // the loading window is shown.
-                UIManager.ShowUI(UIInfo.LoadingWindow, (bool falg, object[] param) => {
+                UIManager.ShowUI(UIInfo.LoadingWindow, (bool bSucc, object[] param) => {
 
                     PlayerPreferenceData.LastLevel = CharList[SelectIndex].CharLvl;
                     //向服务器发送登陆游戏的消息
@@ -894,7 +894,7 @@ public class SelectRoleUILogic : global::ComponentBase
         UIManager.SetSprite(sprite, GetMenPaiSprite(false, nUnit.CharMenPai));
         sprite.gameObject.SetActive(true);
         //是否飞升
-        bool brealm = (nUnit.YuanShenLevel > 0 ? true : false);
+        bool brealm = nUnit.YuanShenLevel > 0;
 
         trans = go.transform.Find("NameLabel");
         if (trans != null)
@@ -1114,15 +1114,15 @@ public class SelectRoleUILogic : global::ComponentBase
 
     private bool IsBloodAwakenGameObject(GameObject go)
     {
-        Dictionary<int, GameObject>.Enumerator enumertor = bloodModel.GetEnumerator();
-        while (enumertor.MoveNext())
+        Dictionary<int, GameObject>.Enumerator enumerator = bloodModel.GetEnumerator();
+        while (enumerator.MoveNext())
         {
-            if (go == enumertor.Current.Value)
+            if (go == enumerator.Current.Value)
             {
                 return true;
             }
         }
-        enumertor.Dispose();
+        enumerator.Dispose();
 
         return false;
     }
@@ -1302,7 +1302,7 @@ public class SelectRoleUILogic : global::ComponentBase
 					}
 					else
 					{
-						int nAinimId = -1;
+						int nAnimId = -1;
 
 						if (IsLogin)
 						{
@@ -1310,15 +1310,15 @@ public class SelectRoleUILogic : global::ComponentBase
 							// bWasBloodAwaken holds the previous call's value. Leaving
 							// the blood view plays the login idle animation, and otherwise a
 							// random leisure animation plays.
-							nAinimId = bWasBloodAwaken? vCreatePlayer.LoginIdleAnimID : GetRandomLeisureId();
+							nAnimId = bWasBloodAwaken? vCreatePlayer.LoginIdleAnimID : GetRandomLeisureId();
 						}
 						else
 						{
-							nAinimId = vCreatePlayer.ShowAniID;
+							nAnimId = vCreatePlayer.ShowAniID;
 						}
 
 
-						ObjAnima.AnimLogic.Play(nAinimId);
+						ObjAnima.AnimLogic.Play(nAnimId);
 						if (bWasBloodAwaken)
 						{
 							if (vBloodPosModel != null && elogic != null)
@@ -1634,8 +1634,8 @@ public class SelectRoleUILogic : global::ComponentBase
 
         // Horizontal drag delta times Speed, scaled by frame time. Dragging right turns the model
         // to negative Y.
-        float temp = delta.x * Speed * Time.deltaTime;
-        RotateTrans.Rotate(new Vector3(0, -temp, 0), Space.Self);
+        float angle = delta.x * Speed * Time.deltaTime;
+        RotateTrans.Rotate(new Vector3(0, -angle, 0), Space.Self);
     }
 
     /// <summary>
@@ -1676,8 +1676,7 @@ public class SelectRoleUILogic : global::ComponentBase
     private int GetRandomLeisureId()
     {
         // Returns 32 or 4 with equal odds.
-        int temp = UnityEngine.Random.Range(0, 2);
-        return temp == 0 ? 32 : 4;
+        return UnityEngine.Random.Range(0, 2) == 0 ? 32 : 4;
     }
 
     private void UpdateLock()
@@ -1725,7 +1724,7 @@ public class SelectRoleUILogic : global::ComponentBase
     private UILabel m_CDTimeLab = null;
     private GameObject m_SelectScene = null;
 
-    private int m_DefalutTime = 60;
+    private int m_DefaultTime = 60;
     private int m_CurTime = 60;
 
     private int m_TimerId = -1;
@@ -1757,9 +1756,9 @@ public class SelectRoleUILogic : global::ComponentBase
             // Any pause, such as a click or the panel being hidden, resets the countdown to the
             // default and clears the label.
             if (m_BtnKeyDown) m_BtnKeyDown = false;
-            if(m_CurTime != m_DefalutTime)
+            if(m_CurTime != m_DefaultTime)
             {
-                m_CurTime = m_DefalutTime;
+                m_CurTime = m_DefaultTime;
                 m_CDTimeLab.text="";
             }
         }
