@@ -183,7 +183,7 @@ public class ExpPotionUnit : ComponentBase
     /// Sets bonus text, active marker and button label only for the two exp-potion use logics; any
     /// other item leaves the row unchanged.
     /// </summary>
-    void IsShowOnUse(FB_CommonItem ci, bool isRechargeTab = false)
+    void SetShowOnUse(FB_CommonItem ci, bool isRechargeTab = false)
     {
         if (ci.UseLogicId == (int)ELogicId.IncreaseExpPotion || ci.UseLogicId == (int)ELogicId.IncreaseHuaShenExp) //逻辑增加经验丹
         {
@@ -239,9 +239,9 @@ public class ExpPotionUnit : ComponentBase
                 return;
             }
 
-            // Must be stored before IsShowOnUse, which may overwrite it with -1.
+            // Must be stored before SetShowOnUse, which may overwrite it with -1.
             m_ShopItemId = ShopItemId;
-            IsShowOnUse(ci, isRechargeTab);
+            SetShowOnUse(ci, isRechargeTab);
 
             CItem v_Item = new CItem();
             v_Item.ItemId = ci.Id;

@@ -63,9 +63,9 @@ class FlashDaTingGiftTag : ComponentBase
         }
     }
 
-    public void Init(FB_FlashDaTingReward Data, int Index, UIScrollView nScrollView)
+    public void Init(FB_FlashDaTingReward Data, int Index, UIScrollView vScrollView)
     {
-        m_ScrollView = nScrollView;
+        m_ScrollView = vScrollView;
         Init(Data, Index);
     }
 
