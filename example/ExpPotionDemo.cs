@@ -34,10 +34,7 @@ public static class ExpPotionDemo
     public static GameObject BuildUnit(string name, GameObject parent)
     {
         GameObject unit = ScreenKit.Node(name, parent);
-        GameObject item = ScreenKit.Node("Item", unit);
-        AttributeList itemAttr = ScreenKit.Attr(item);
-        itemAttr.m_lstSprite.Add(ScreenKit.Widget<UISprite>("Icon", item));
-        itemAttr.m_lstLabel.Add(ScreenKit.Widget<UILabel>("Num", item));
+        GameObject item = ScreenKit.ItemCell("Item", unit, "Num");
         UIButton button = ScreenKit.Widget<UIButton>("OpBtn", unit);
         AttributeList attr = ScreenKit.Attr(unit);
         attr.m_lstGameObj.Add(item);

@@ -19,11 +19,8 @@ public static class FestivalDemo
     /// <summary>An item cell: icon sprite, count label and quality effect.</summary>
     public static GameObject BuildItemCell(string name, GameObject parent)
     {
-        GameObject go = ScreenKit.Node(name, parent);
-        AttributeList attr = ScreenKit.Attr(go);
-        attr.m_lstSprite.Add(ScreenKit.Widget<UISprite>("Icon", go));
-        attr.m_lstLabel.Add(ScreenKit.Widget<UILabel>("Count", go));
-        attr.m_lstGameObj.Add(ScreenKit.Node("Quality", go));
+        GameObject go = ScreenKit.ItemCell(name, parent, "Count");
+        ScreenKit.Attr(go).m_lstGameObj.Add(ScreenKit.Node("Quality", go));
         return go;
     }
 

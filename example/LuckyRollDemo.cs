@@ -28,10 +28,7 @@ public static class LuckyRollDemo
     public static GameObject BuildRow(string name, GameObject parent)
     {
         GameObject row = ScreenKit.Node(name, parent);
-        GameObject item = ScreenKit.Node("Item", row);
-        AttributeList itemAttr = ScreenKit.Attr(item);
-        itemAttr.m_lstSprite.Add(ScreenKit.Widget<UISprite>("Icon", item));
-        itemAttr.m_lstLabel.Add(ScreenKit.Widget<UILabel>("Num", item));
+        GameObject item = ScreenKit.ItemCell("Item", row, "Num");
         AttributeList attr = ScreenKit.Attr(row);
         attr.m_lstGameObj.Add(item);
         attr.m_lstLabel.Add(ScreenKit.Widget<UILabel>("Desc", row));

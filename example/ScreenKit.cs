@@ -28,6 +28,16 @@ public static class ScreenKit
         return go.GetComponent<AttributeList>() ?? go.AddComponent<AttributeList>();
     }
 
+    /// <summary>An item cell as UIItemCtrl reads it: icon sprite 0 and count label 0.</summary>
+    public static GameObject ItemCell(string name, GameObject parent, string countName)
+    {
+        GameObject cell = Node(name, parent);
+        AttributeList attr = Attr(cell);
+        attr.m_lstSprite.Add(Widget<UISprite>("Icon", cell));
+        attr.m_lstLabel.Add(Widget<UILabel>(countName, cell));
+        return cell;
+    }
+
     /// <summary>Attaches a screen's logic component, as the prefab's loader does; its Awake runs.</summary>
     public static T Attach<T>(GameObject go) where T : ComponentBase, new()
     {

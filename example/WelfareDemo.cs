@@ -84,10 +84,7 @@ public static class WelfareDemo
         GameObject view = ScreenKit.Node("RewardView", row);
         attr.m_lstGameObj.Add(ScreenKit.Widget<UIGrid>("Rewards", view).gameObject);
         attr.m_lstGameObj.Add(view);
-        GameObject cell = ScreenKit.Node("Reward", row);
-        AttributeList cellAttr = ScreenKit.Attr(cell);
-        cellAttr.m_lstSprite.Add(ScreenKit.Widget<UISprite>("Icon", cell));
-        cellAttr.m_lstLabel.Add(ScreenKit.Widget<UILabel>("Count", cell));
+        GameObject cell = ScreenKit.ItemCell("Reward", row, "Count");
         attr.m_lstGameObj.Add(cell);
         attr.m_lstGameObj.Add(ScreenKit.Node("Effect", row));
         attr.m_lstGameObj.Add(Label("NoVipTip", "VIP level too low", row));
